@@ -29,9 +29,9 @@ namespace c
                     assemblyName = assemblyName.Trim();
                     string lowerName = assemblyName.ToLower(CultureInfo.InvariantCulture);
                     string fileName = "nationalinstruments.labview250";
-                    // Prefix match on the display name, so any version, culture or key token of
-                    // this library is redirected to the same file.
-                    int match = String.Compare(lowerName, 0, fileName, 0, fileName.Length, true,
+                    // Match the simple name of the display name, so any version, culture or key
+                    // token of this library is redirected to the same file.
+                    int match = String.Compare(lowerName.Split(',')[0].Trim(), fileName, true,
                                                CultureInfo.InvariantCulture);
                     if (match == 0)
                         result = Assembly.LoadFrom(m_path);

@@ -24,6 +24,7 @@ namespace c
             CInterfaceAssemblyResolver.Path = m_stubFolder;
             Assert.Null(CInterfaceAssemblyResolver.Resolver(null, new ResolveEventArgs("System.Missing")));
             Assert.Null(CInterfaceAssemblyResolver.Resolver(null, new ResolveEventArgs("")));
+            Assert.Null(CInterfaceAssemblyResolver.Resolver(null, new ResolveEventArgs("NationalInstruments.LabVIEW250.resources, Culture=de")));
             CInterfaceAssemblyResolver.Path = AppDomain.CurrentDomain.BaseDirectory;
             Assert.Null(CInterfaceAssemblyResolver.Resolver(null, new ResolveEventArgs(m_name)));
         }
